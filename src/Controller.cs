@@ -82,7 +82,7 @@ namespace P2600
 
 			// The default skin's picture is used whatever skinID is passed; the base image stays
 			// if the stream is missing.
-			string skinNamespace = Namespace + "._7b27b621_5a6d_4a99_8e59_096fa6439d58";
+			string skinNamespace = Namespace + "." + defaultSkinID;
 			System.IO.Stream imagestream = GeneralHelpers.OpenAssemblyStream(skinNamespace + ".p2600_main.png", Assembly.GetExecutingAssembly());            
 			if (imagestream != null)
 				img = new Bitmap(imagestream);            
